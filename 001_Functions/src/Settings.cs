@@ -97,6 +97,22 @@ namespace Functions
                 return _app_url;
             }
         }
+        private static string _youtube_api_url;
+        /// <summary>
+        /// Base address of the YouTube Data API v3, ending in a slash.
+        /// </summary>
+        public static string YouTube_API_URL
+        {
+            get
+            {
+                if (string.IsNullOrEmpty(_youtube_api_url))
+                {
+                    _youtube_api_url = ConfigurationManager.AppSettings["youtubeapiurl"];
+                }
+                return _youtube_api_url;
+            }
+        }
+
         private static string _nomailwebsite;
         public static string NomailWebsite
         {

@@ -606,9 +606,9 @@ namespace NicheXploit {
         }
         
         private void Main_Shown(object sender, EventArgs e) {
-            // Takes the part of the executable path from the last backslash onward, including that
-            // backslash. For example, "C:\apps\NX.exe" gives "\NX.exe".
-            string updaterFileName = Application.ExecutablePath.Substring(Application.ExecutablePath.LastIndexOf("\\"));
+            // Takes the part of the executable path from the last directory separator onward,
+            // including that separator. For example, "C:\apps\NX.exe" gives "\NX.exe".
+            string updaterFileName = Application.ExecutablePath.Substring(Application.ExecutablePath.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
             // The update check runs on its own thread so that showing the window does not wait on
             // it.
             Thread updateCheckerThread = new Thread(new Updater(updaterFileName).CheckUpdate);

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.IO;
+using Functions;
 using Newtonsoft.Json;
 using RestSharp;
 
@@ -63,7 +64,7 @@ namespace NicheXploit
         private List<Video> GetVideosForKeyword(string resource, Dictionary<string, string> parameters, int qty)
         {
             List<Video> videos = new List<Video>();
-            var client = new RestClient("https://www.googleapis.com/youtube/v3/" + resource);
+            var client = new RestClient(Settings.YouTube_API_URL + resource);
 
             var request = new RestRequest();
             request.AddParameter("key", "YOUR_YOUTUBE_API_KEY");
@@ -129,7 +130,7 @@ namespace NicheXploit
             // which the check above ensures.
             ids = ids.Substring(0, ids.Length - 1);
 
-            var client = new RestClient("https://www.googleapis.com/youtube/v3/videos");
+            var client = new RestClient(Settings.YouTube_API_URL + "videos");
 
             var request = new RestRequest();
             request.AddParameter("key", "YOUR_YOUTUBE_API_KEY");

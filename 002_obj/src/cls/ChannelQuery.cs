@@ -1,3 +1,4 @@
+using Functions;
 using Newtonsoft.Json;
 using RestSharp;
 using System;
@@ -67,7 +68,7 @@ namespace NicheXploit
             }
             List<string> channelIDs = new List<string>();
 
-            var client = new RestClient("https://www.googleapis.com/youtube/v3/search");
+            var client = new RestClient(Settings.YouTube_API_URL + "search");
             RestRequest request = new RestRequest();
             request.AddParameter("key", "YOUR_YOUTUBE_API_KEY");
             request.AddParameter("part", "snippet,id");
@@ -131,7 +132,7 @@ namespace NicheXploit
         {
             List<Channel> channels = new List<Channel>();
 
-            var client = new RestClient("https://www.googleapis.com/youtube/v3/channels");
+            var client = new RestClient(Settings.YouTube_API_URL + "channels");
             RestRequest request = new RestRequest();
             request.AddParameter("id", channelID);
             request.AddParameter("key", "YOUR_YOUTUBE_API_KEY");

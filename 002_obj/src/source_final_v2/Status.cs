@@ -1,3 +1,4 @@
+using Functions;
 using Newtonsoft.Json;
 using RestSharp;
 using System;

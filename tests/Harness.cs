@@ -1,0 +1,213 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace NicheXploit.Tests
+{
+    /// <summary>
+    /// One UI thread with a message loop for every test. Each message box that opens there is
+    /// recorded as "caption: text" and answered with Answer.
+    /// </summary>
+    public static class Ui
+    {
+        private static Control marshal;
+        public static readonly List<string> Messages = new List<string>();
+        public static DialogResult Answer = DialogResult.OK;
+
+        static Ui()
+        {
+            ManualResetEvent ready = new ManualResetEvent(false);
+            Control created = null;
+            Thread thread = new Thread(() =>
+            {
+                created = new Control();
+                created.CreateControl();
+                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer() { Interval = 50 };
+                timer.Tick += (s, e) => AnswerMessageBoxes();
+                timer.Start();
+                ready.Set();
+                Application.Run();
+            });
+            thread.IsBackground = true;
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            ready.WaitOne();
+            marshal = created;
+        }
+
+        private static void AnswerMessageBoxes()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name == "MessageBoxForm" && x.Visible).ToList())
+            {
+                lock (Messages)
+                {
+                    Messages.Add(form.Text + ": " + Get<string>(form, "msgbox_text"));
+                }
+                form.DialogResult = Answer;
+            }
+        }
+
+        public static List<string> TakeMessages()
+        {
+            lock (Messages)
+            {
+                List<string> taken = Messages.ToList();
+                Messages.Clear();
+                return taken;
+            }
+        }
+
+        public static void Run(Action action)
+        {
+            marshal.Invoke(action);
+        }
+
+        public static T Run<T>(Func<T> func)
+        {
+            T result = default(T);
+            marshal.Invoke(new Action(() => result = func()));
+            return result;
+        }
+
+        /// <summary>
+        /// For what opens a modal window: the test goes on while the window's own loop runs.
+        /// </summary>
+        public static void Post(Action action)
+        {
+            marshal.BeginInvoke(action);
+        }
+
+        public static void WaitFor(Func<bool> condition, int milliseconds = 30000)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!Run(condition))
+            {
+                if (watch.ElapsedMilliseconds > milliseconds)
+                {
+                    throw new TimeoutException("Condition not met in " + milliseconds + " ms");
+                }
+                Thread.Sleep(50);
+            }
+        }
+
+        public static T Open<T>() where T : Form
+        {
+            T form = null;
+            WaitFor(() => (form = Application.OpenForms.OfType<T>().LastOrDefault(x => x.Visible)) != null);
+            return form;
+        }
+
+        /// <summary>
+        /// A private field or control of a form, by name.
+        /// </summary>
+        public static T Get<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        public static void Call(object owner, string method, params object[] args)
+        {
+            owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, args);
+        }
+    }
+
+    /// <summary>
+    /// Starts the program as Splash does once its licence check has passed (the database copied
+    /// into the user's folder, Main created and shown), with the stand-ins that tests use.
+    /// </summary>
+    public static class App
+    {
+        public static readonly string Work = Path.Combine(Path.GetTempPath(), "nichexploit-tests-" + Process.GetCurrentProcess().Id);
+        public static readonly string Stubs = FindStubs();
+        private static readonly List<Process> servers = new List<Process>();
+
+        static App()
+        {
+            Directory.CreateDirectory(Work);
+            // The user's folder of the program lies in the test's own folder.
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Work);
+            AppDomain.CurrentDomain.DomainUnload += (s, e) => servers.ForEach(StopServer);
+            AppDomain.CurrentDomain.ProcessExit += (s, e) => servers.ForEach(StopServer);
+            StartServer("youtube_api.py", new Uri(global::Functions.Settings.YouTube_API_URL).Port);
+        }
+
+        private static string FindStubs()
+        {
+            string folder = AppDomain.CurrentDomain.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(folder, "stubs")))
+            {
+                folder = Path.GetDirectoryName(folder);
+            }
+            return Path.Combine(folder, "stubs");
+        }
+
+        public static Process StartServer(string script, int port, params string[] args)
+        {
+            ProcessStartInfo info = new ProcessStartInfo("python3", "\"" + Path.Combine(Stubs, script) + "\" " + port + " " + string.Join(" ", args.Select(x => "\"" + x + "\"")));
+            info.UseShellExecute = false;
+            info.RedirectStandardError = true;
+            Process server = Process.Start(info);
+            server.ErrorDataReceived += (s, e) => { };
+            server.BeginErrorReadLine();
+            servers.Add(server);
+            for (int i = 0; !Listening(port); i++)
+            {
+                Assert.True(i < 200, script + " did not start");
+                Thread.Sleep(50);
+            }
+            return server;
+        }
+
+        public static void StopServer(Process server)
+        {
+            if (!server.HasExited)
+            {
+                server.Kill();
+                server.WaitForExit();
+            }
+        }
+
+        public static bool Listening(int port)
+        {
+            try
+            {
+                using (new TcpClient("127.0.0.1", port))
+                {
+                    return true;
+                }
+            }
+            catch (SocketException)
+            {
+                return false;
+            }
+        }
+
+        public static Main Start()
+        {
+            return Ui.Run(() =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(x => x.Visible).ToList())
+                {
+                    form.Hide();
+                }
+                string programFolder = AppDomain.CurrentDomain.BaseDirectory;
+                Directory.CreateDirectory(Globals.GetAppDataPath());
+                File.Copy(Path.Combine(programFolder, "nichexploit.db"), Path.Combine(Globals.GetAppDataPath(), "nichexploit.db"), true);
+                Globals.Splash = new Splash();
+                Globals.MainWindow = new Main();
+                Globals.MainWindow.Show();
+                Ui.TakeMessages();
+                return Globals.MainWindow;
+            });
+        }
+    }
+}
