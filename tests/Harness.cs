@@ -3,7 +3,9 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Net.Sockets;
+using System.Text;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -40,7 +42,7 @@ namespace NicheXploit.Tests
             thread.IsBackground = true;
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
-            ready.WaitOne();
+            Assert.True(ready.WaitOne(30000), "No UI thread: is DISPLAY set to a running X server?");
             marshal = created;
         }
 
@@ -107,6 +109,20 @@ namespace NicheXploit.Tests
         }
 
         /// <summary>
+        /// Answers the save dialog that is opening with a full path, as a user would.
+        /// </summary>
+        public static void SaveAs(string path)
+        {
+            Form dialog = null;
+            WaitFor(() => (dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.Text == "Save As")) != null);
+            Run(() =>
+            {
+                dialog.Controls.OfType<ComboBox>().First(x => x.Text.EndsWith(".html")).Text = path;
+                dialog.Controls.OfType<Button>().First(x => x.Text == "Save").PerformClick();
+            });
+        }
+
+        /// <summary>
         /// A private field or control of a form, by name.
         /// </summary>
         public static T Get<T>(object owner, string name)
@@ -152,6 +168,7 @@ namespace NicheXploit.Tests
 
         public static Process StartServer(string script, int port, params string[] args)
         {
+            Assert.False(Listening(port), "Port " + port + " is taken: stop what listens there");
             ProcessStartInfo info = new ProcessStartInfo("python3", "\"" + Path.Combine(Stubs, script) + "\" " + port + " " + string.Join(" ", args.Select(x => "\"" + x + "\"")));
             info.UseShellExecute = false;
             info.RedirectStandardError = true;
@@ -161,7 +178,7 @@ namespace NicheXploit.Tests
             servers.Add(server);
             for (int i = 0; !Listening(port); i++)
             {
-                Assert.True(i < 200, script + " did not start");
+                Assert.True(i < 200 && !server.HasExited, script + " did not start");
                 Thread.Sleep(50);
             }
             return server;
@@ -208,6 +225,136 @@ namespace NicheXploit.Tests
                 Ui.TakeMessages();
                 return Globals.MainWindow;
             });
+        }
+    }
+
+    /// <summary>
+    /// A peer on a loopback port: an HTTP server (or proxy) that answers every request with one
+    /// page, or an SMTP sink. What each connection sent is kept in Received.
+    /// </summary>
+    public class Loopback
+    {
+        public readonly int Port;
+        public readonly List<string> Received = new List<string>();
+        private readonly TcpListener listener;
+        private readonly Func<StreamReader, StreamWriter, string> talk;
+
+        public Loopback(Func<StreamReader, StreamWriter, string> talk, int port = 0)
+        {
+            this.talk = talk;
+            listener = new TcpListener(IPAddress.Loopback, port);
+            listener.Start();
+            Port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            new Thread(Accept) { IsBackground = true }.Start();
+        }
+
+        public static int FreePort()
+        {
+            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            int port = ((IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            return port;
+        }
+
+        private void Accept()
+        {
+            while (true)
+            {
+                TcpClient client;
+                try
+                {
+                    client = listener.AcceptTcpClient();
+                }
+                catch (SocketException)
+                {
+                    return;
+                }
+                using (client)
+                {
+                    NetworkStream stream = client.GetStream();
+                    string got = talk(new StreamReader(stream), new StreamWriter(stream) { NewLine = "\r\n", AutoFlush = true });
+                    lock (Received)
+                    {
+                        Received.Add(got);
+                    }
+                }
+            }
+        }
+
+        public void Stop()
+        {
+            listener.Stop();
+        }
+
+        /// <summary>
+        /// Keeps each request's first line: an absolute URL there means it came as a proxy.
+        /// </summary>
+        public static Loopback Http(string page)
+        {
+            return new Loopback((reader, writer) =>
+            {
+                string request = reader.ReadLine();
+                while (!string.IsNullOrEmpty(reader.ReadLine()))
+                {
+                }
+                writer.Write("HTTP/1.1 200 OK\r\nContent-Type: text/html\r\nContent-Length: " + page.Length + "\r\nConnection: close\r\n\r\n" + page);
+                return request;
+            });
+        }
+
+        /// <summary>
+        /// Takes any login and keeps each message's data, soft line breaks joined.
+        /// </summary>
+        public static Loopback Smtp(int port)
+        {
+            return new Loopback((reader, writer) =>
+            {
+                StringBuilder data = new StringBuilder();
+                writer.WriteLine("220 localhost ready");
+                string line;
+                while ((line = reader.ReadLine()) != null)
+                {
+                    string command = line.ToUpperInvariant();
+                    if (command.StartsWith("EHLO"))
+                    {
+                        writer.WriteLine("250-localhost");
+                        writer.WriteLine("250 AUTH PLAIN LOGIN");
+                    }
+                    else if (command == "AUTH LOGIN" || command == "AUTH PLAIN")
+                    {
+                        for (int i = command == "AUTH LOGIN" ? 2 : 1; i > 0; i--)
+                        {
+                            writer.WriteLine("334 ");
+                            reader.ReadLine();
+                        }
+                        writer.WriteLine("235 ok");
+                    }
+                    else if (command.StartsWith("AUTH"))
+                    {
+                        writer.WriteLine("235 ok");
+                    }
+                    else if (command == "DATA")
+                    {
+                        writer.WriteLine("354 go on");
+                        while ((line = reader.ReadLine()) != ".")
+                        {
+                            data.AppendLine(line);
+                        }
+                        writer.WriteLine("250 queued");
+                    }
+                    else if (command == "QUIT")
+                    {
+                        writer.WriteLine("221 bye");
+                        break;
+                    }
+                    else
+                    {
+                        writer.WriteLine("250 ok");
+                    }
+                }
+                return data.ToString().Replace("=\r\n", "");
+            }, port);
         }
     }
 }
