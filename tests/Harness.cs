@@ -9,6 +9,7 @@ using System.Text;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Functions;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -148,12 +149,15 @@ namespace NicheXploit.Tests
 
         static App()
         {
+            // In the test runner's domain, Mono stops reading appSettings once HttpUtility has
+            // parsed a query; Settings keeps what it read before that.
+            string[] settings = { Settings.App_URL, Settings.MailSMTP, Settings.MailPort, Settings.MailLogin, Settings.MailPass, Settings.EmailWebsite };
             Directory.CreateDirectory(Work);
             // The user's folder of the program lies in the test's own folder.
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Work);
             AppDomain.CurrentDomain.DomainUnload += (s, e) => servers.ForEach(StopServer);
             AppDomain.CurrentDomain.ProcessExit += (s, e) => servers.ForEach(StopServer);
-            StartServer("youtube_api.py", new Uri(global::Functions.Settings.YouTube_API_URL).Port);
+            StartServer("youtube_api.py", new Uri(Settings.YouTube_API_URL).Port);
         }
 
         private static string FindStubs()
