@@ -134,6 +134,13 @@ namespace NicheXploit.Tests
             Assert.DoesNotContain("Weekend Baker", again);
             Assert.DoesNotContain("Sourdough Sam", again);
             Assert.Equal(new[] { "UCbake0003" }, ChannelManager.GetBlackListedChannels().Select(x => x.URL));
+
+            // Back to step 1 and Next again is a new search: the removed channel is found again.
+            Ui.Run(() => main.btnBack.PerformClick());
+            Ui.Run(() => main.btnBack.PerformClick());
+            string anew = Report(main, Path.Combine(App.Work, "anew.html"));
+            Assert.Contains("Weekend Baker", anew);
+            Assert.DoesNotContain("Street Photo Walks", anew);
         }
 
         [Fact]

@@ -204,8 +204,9 @@ namespace NicheXploit {
                 return;
             }
             // A fresh Information object is created on every pass, so flags and values from an
-            // earlier run do not carry over into this one.
+            // earlier run do not carry over into this one; new keywords also mean a new search.
             Globals.Information = new Information();
+            this._reRun = false;
             Globals.Information.NicheName = this.txtNicheName.Text;
             Globals.Information.Keyword1 = this.txtKeyword1.Text;
             Globals.Information.Keyword2 = this.txtKeyword2.Text;

@@ -57,16 +57,9 @@ namespace NicheXploit
 
 		private void btnAdd_Click(object sender, EventArgs e)
 		{
-			string channelID = AddaChannel.GetChannelID(this.txtChannel.Text);
-			if (channelID.Length == 0)
-			{
-				MessageBox.Show("Please enter a channel ID or channel URL.", "Channel Required", MessageBoxButtons.OK);
-				return;
-			}
-			List<Channel> found = ChannelManager.GetChannels(channelID);
+			List<Channel> found = AddaChannel.FindChannels(this.txtChannel.Text);
 			if (found.Count == 0)
 			{
-				MessageBox.Show("No channel was found for " + channelID + ".", "Channel Not Found", MessageBoxButtons.OK);
 				return;
 			}
 			foreach (Channel channel in found)

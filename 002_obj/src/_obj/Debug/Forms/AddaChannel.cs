@@ -36,9 +36,10 @@ namespace NicheXploit
 		}
 
 		/// <summary>
-		/// The channel ID in a channel URL (".../channel/ID"), or the trimmed text itself.
+		/// The channels for a channel ID or a channel URL (".../channel/ID"). Tells the user, and
+		/// gives none, when the text is blank or no channel is found.
 		/// </summary>
-		public static string GetChannelID(string text)
+		public static List<Channel> FindChannels(string text)
 		{
 			string channelID = text.Trim();
 			int pos = channelID.IndexOf("/channel/", StringComparison.OrdinalIgnoreCase);
@@ -46,21 +47,24 @@ namespace NicheXploit
 			{
 				channelID = channelID.Substring(pos + "/channel/".Length).Split('/', '?', '#')[0];
 			}
-			return channelID;
-		}
-
-		private void btnAdd_Click(object sender, EventArgs e)
-		{
-			string channelID = AddaChannel.GetChannelID(this.txtChannel.Text);
 			if (channelID.Length == 0)
 			{
 				MessageBox.Show("Please enter a channel ID or channel URL.", "Channel Required", MessageBoxButtons.OK);
-				return;
+				return new List<Channel>();
 			}
 			List<Channel> found = ChannelManager.GetChannels(channelID);
 			if (found.Count == 0)
 			{
 				MessageBox.Show("No channel was found for " + channelID + ".", "Channel Not Found", MessageBoxButtons.OK);
+			}
+			return found;
+		}
+
+		private void btnAdd_Click(object sender, EventArgs e)
+		{
+			List<Channel> found = AddaChannel.FindChannels(this.txtChannel.Text);
+			if (found.Count == 0)
+			{
 				return;
 			}
 			if (!Globals.ShowResult.UpdateChannelList(found[0]))
