@@ -1,6 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
+using System.Linq;
+using System.Text;
+using System.Threading;
 using Functions;
 using Xunit;
 
@@ -24,7 +28,7 @@ namespace NicheXploit.Tests
         }
 
         [Fact]
-        public void PagesComeDirectlyAndThroughAProxy()
+        public void PagesComeDirectlyAndThroughAProxyThatAsksForALogin()
         {
             Loopback server = Loopback.Http("<html>page</html>");
             Assert.Equal("<html>page</html>", Web.GetWebPageData("http://127.0.0.1:" + server.Port + "/a"));
@@ -32,6 +36,10 @@ namespace NicheXploit.Tests
             Assert.Equal("<html>page</html>", Web.GetWebPageData("http://example.invalid/b", "http://127.0.0.1:" + server.Port));
             Assert.Equal("GET http://example.invalid/b HTTP/1.1", server.Received[1]);
             server.Stop();
+            Loopback proxy = Loopback.Http("<html>behind login</html>", true);
+            Assert.Equal("<html>behind login</html>", Web.GetWebPageData("http://example.invalid/c", "http://127.0.0.1:" + proxy.Port, "pass", "user"));
+            Assert.Equal("GET http://example.invalid/c HTTP/1.1 Basic " + Convert.ToBase64String(Encoding.ASCII.GetBytes("user:pass")), proxy.Received.Last());
+            proxy.Stop();
         }
 
         [Fact]
@@ -42,6 +50,10 @@ namespace NicheXploit.Tests
             int port = Convert.ToInt32(Settings.MailPort);
             Loopback server = Loopback.Smtp(port);
             Assert.True(Email.SendMail("user@localhost", "Your report", "<h1>Report ready</h1>", "app@localhost", new List<string>() { attachment }));
+            // Sent or not, the attachment is let go: the file can be opened alone again.
+            File.Open(attachment, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
+            Assert.False(Email.SendMail("user@localhost", "Your report", "<p>x</p>", "app@localhost", new List<string>() { attachment, Path.Combine(App.Work, "missing.txt") }));
+            File.Open(attachment, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
             Assert.True(Email.SendError(new InvalidOperationException("Disk is full")));
             server.Stop();
             Assert.Contains("Subject: Your report", server.Received[0]);
@@ -87,9 +99,19 @@ namespace NicheXploit.Tests
         }
 
         [Fact]
-        public void ParseToDateFallsBackToNow()
+        public void ParseToDateReadsTheUsersMonthNamesAndFallsBackToNow()
         {
             Assert.Equal(new DateTime(2024, 3, 5), "2024-03-05".ParseToDate());
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                Assert.Equal(new DateTime(2024, 3, 5), "05 März 2024".ParseToDate("dd MMMM yyyy"));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
             DateTime before = DateTime.Now;
             DateTime parsed = "not a date".ParseToDate();
             Assert.InRange(parsed, before, DateTime.Now);

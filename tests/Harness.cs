@@ -277,11 +277,13 @@ namespace NicheXploit.Tests
                 using (client)
                 {
                     NetworkStream stream = client.GetStream();
-                    string got = talk(new StreamReader(stream), new StreamWriter(stream) { NewLine = "\r\n", AutoFlush = true });
+                    StreamWriter writer = new StreamWriter(stream) { NewLine = "\r\n", AutoFlush = true };
+                    string got = talk(new StreamReader(stream), writer);
                     lock (Received)
                     {
                         Received.Add(got);
                     }
+                    writer.Flush();
                 }
             }
         }
@@ -292,18 +294,31 @@ namespace NicheXploit.Tests
         }
 
         /// <summary>
-        /// Keeps each request's first line: an absolute URL there means it came as a proxy.
+        /// Keeps each request's first line: an absolute URL there means it came as a proxy. With
+        /// proxyLogin it answers 407 until a request brings a Proxy-Authorization, kept after the line.
         /// </summary>
-        public static Loopback Http(string page)
+        public static Loopback Http(string page, bool proxyLogin = false)
         {
             return new Loopback((reader, writer) =>
             {
+                // The answer goes out once the request is kept, so a test that has it can read it.
+                writer.AutoFlush = false;
                 string request = reader.ReadLine();
-                while (!string.IsNullOrEmpty(reader.ReadLine()))
+                string login = null;
+                for (string header; !string.IsNullOrEmpty(header = reader.ReadLine());)
                 {
+                    if (header.StartsWith("Proxy-Authorization: "))
+                    {
+                        login = header.Substring("Proxy-Authorization: ".Length);
+                    }
+                }
+                if (proxyLogin && login == null)
+                {
+                    writer.Write("HTTP/1.1 407 Proxy Authentication Required\r\nProxy-Authenticate: Basic realm=\"proxy\"\r\nContent-Length: 0\r\nConnection: close\r\n\r\n");
+                    return request;
                 }
                 writer.Write("HTTP/1.1 200 OK\r\nContent-Type: text/html\r\nContent-Length: " + page.Length + "\r\nConnection: close\r\n\r\n" + page);
-                return request;
+                return login == null ? request : request + " " + login;
             });
         }
 

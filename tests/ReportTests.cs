@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -22,6 +24,13 @@ namespace NicheXploit.Tests
         /// </summary>
         public static string Report(Main main, string path)
         {
+            Fill(main);
+            Ui.Post(() => main.btnNext.PerformClick());
+            return Saved(main, path);
+        }
+
+        private static void Fill(Main main)
+        {
             Ui.Run(() =>
             {
                 Set(main, "txtNicheName", "Home Baking");
@@ -36,8 +45,6 @@ namespace NicheXploit.Tests
                 Set(main, "txtBreakEvenValue", "500");
                 Set(main, "txtInvestment", "50");
             });
-            Ui.Post(() => main.btnNext.PerformClick());
-            return Saved(main, path);
         }
 
         private static string Saved(Main main, string path)
@@ -206,6 +213,47 @@ namespace NicheXploit.Tests
                 Assert.Equal("Please enter your estimated monthly break even figure", error());
             });
             Assert.Null(Globals.CheckerBackgroundWorker);
+        }
+
+        [Fact]
+        public void NextWhileAReportRunsLeavesItsValuesAlone()
+        {
+            Main main = App.Start();
+            Fill(main);
+            ManualResetEvent release = new ManualResetEvent(false);
+            Globals.CheckerBackgroundWorker = new BackgroundWorker();
+            Globals.CheckerBackgroundWorker.DoWork += (s, e) => release.WaitOne();
+            Globals.CheckerBackgroundWorker.RunWorkerAsync();
+            try
+            {
+                Ui.Run(() => main.btnNext.PerformClick());
+                Assert.Equal("NicheXploit is current generating a report.\r\n Please try later", Ui.Run(() => Ui.Get<Label>(main, "lblError").Text));
+                Assert.Equal(0, Globals.Information.LeadAdvValue);
+                Assert.Equal(0, Globals.Information.MonthlyBreakeven);
+            }
+            finally
+            {
+                release.Set();
+                Globals.CheckerBackgroundWorker = null;
+            }
+        }
+
+        [Fact]
+        public void AFailedReportClosesStatusAndShowsWhy()
+        {
+            Main main = App.Start();
+            Fill(main);
+            // The user's copy of the database is gone, so the blacklist can't be read.
+            File.Delete(Path.Combine(Globals.GetAppDataPath(), "nichexploit.db"));
+            Ui.Post(() => main.btnNext.PerformClick());
+            Ui.SaveAs(Path.Combine(App.Work, "failed.html"));
+            Ui.WaitFor(() => Ui.Get<Label>(main, "lblError").Text.Length > 0, 10000);
+            Ui.Run(() =>
+            {
+                Assert.StartsWith("The report could not be made: ", Ui.Get<Label>(main, "lblError").Text);
+                Assert.True(Globals.Status.isClosed);
+                Assert.True(main.panelpart2.Visible);
+            });
         }
 
         [Fact]

@@ -18,16 +18,18 @@ namespace Functions
 
         public static bool SendMail(string EmailID, string subject, string message, string senderMail)
         {
+            System.Net.Mail.MailMessage objNetMailMessage = null;
+            System.Net.Mail.SmtpClient client = null;
             try
             {
-                System.Net.Mail.MailMessage objNetMailMessage = new System.Net.Mail.MailMessage(senderMail, EmailID);
+                objNetMailMessage = new System.Net.Mail.MailMessage(senderMail, EmailID);
 
                 objNetMailMessage.Subject = subject;
                 objNetMailMessage.Priority = System.Net.Mail.MailPriority.High;
                 objNetMailMessage.Body = message;
                 objNetMailMessage.IsBodyHtml = true;
 
-                System.Net.Mail.SmtpClient client = new System.Net.Mail.SmtpClient(Settings.MailSMTP);
+                client = new System.Net.Mail.SmtpClient(Settings.MailSMTP);
 
                 // MailPort falls back to "25" when unset; a non-numeric value throws here and
                 // makes the send return false.
@@ -38,7 +40,6 @@ namespace Functions
                 client.Credentials = credential;
 
                 client.Send(objNetMailMessage);
-                objNetMailMessage = null;
 
                 return true;
             }
@@ -46,13 +47,20 @@ namespace Functions
             {
                 return false;
             }
+            finally
+            {
+                if (objNetMailMessage != null) objNetMailMessage.Dispose();
+                if (client != null) client.Dispose();
+            }
         }
 
         public static bool SendMail(string EmailID, string subject, string message, string senderMail,List<string> AttachFiles)
         {
+            System.Net.Mail.MailMessage objNetMailMessage = null;
+            System.Net.Mail.SmtpClient client = null;
             try
             {
-                System.Net.Mail.MailMessage objNetMailMessage = new System.Net.Mail.MailMessage(senderMail, EmailID);
+                objNetMailMessage = new System.Net.Mail.MailMessage(senderMail, EmailID);
 
                 objNetMailMessage.Subject = subject;
                 objNetMailMessage.Priority = System.Net.Mail.MailPriority.High;
@@ -65,7 +73,7 @@ namespace Functions
                     objNetMailMessage.Attachments.Add(new System.Net.Mail.Attachment(file));
                 }
 
-                System.Net.Mail.SmtpClient client = new System.Net.Mail.SmtpClient(Settings.MailSMTP);
+                client = new System.Net.Mail.SmtpClient(Settings.MailSMTP);
 
                 client.Port = Convert.ToInt32(Settings.MailPort);
 
@@ -74,13 +82,23 @@ namespace Functions
                 client.Credentials = credential;
 
                 client.Send(objNetMailMessage);
-                objNetMailMessage = null;
 
                 return true;
             }
             catch
             {
                 return false;
+            }
+            finally
+            {
+                // The attachments are disposed on their own, as Mono's MailMessage.Dispose leaves
+                // their files open.
+                if (objNetMailMessage != null)
+                {
+                    objNetMailMessage.Attachments.Dispose();
+                    objNetMailMessage.Dispose();
+                }
+                if (client != null) client.Dispose();
             }
         }
         public static bool SendError(Exception ex, string extra = "")
@@ -102,7 +120,8 @@ namespace Functions
             if (ex.GetType() == typeof(System.Net.WebException))
             {
                 System.Net.WebException webex = (System.Net.WebException)ex;
-                content.Append("HTTResponse: " + (webex.Response != null ? webex.Response.ToString() : ""));
+                System.Net.HttpWebResponse response = webex.Response as System.Net.HttpWebResponse;
+                content.Append("HTTResponse: " + (response != null ? (int)response.StatusCode + " " + response.StatusDescription : ""));
             }
 
             if (!string.IsNullOrEmpty(extra))

@@ -184,8 +184,7 @@ namespace Functions
             }
             else if (delta < 45 * 60)
             {
-                // Unlike the other branches this text has no "ago" suffix.
-                RelativeTime = t.Minutes + " minutes";
+                RelativeTime = t.Minutes + " minutes ago";
             }
             else if (delta < 90 * 60)
             {
@@ -283,22 +282,21 @@ namespace Functions
         {
             // Plain substring test, so a parameter whose name ends in paramname, such as "xid="
             // for "id", also sends the call to the rewrite branch.
-            if (!url.Contains(paramname + "="))
+            if (!url.Contains("?") || !url.Contains(paramname + "="))
             {
                 if (url.Contains("?"))
                 {
-                    url = url + "&" + paramname + "=" + paramval;
+                    url = url + "&" + paramname + "=" + HttpUtility.UrlEncode(paramval);
                 }
                 else
                 {
-                    url = url + "?" + paramname + "=" + paramval;
+                    url = url + "?" + paramname + "=" + HttpUtility.UrlEncode(paramval);
                 }
                 return url;
             }
             else
             {
-                // Without a '?' IndexOf gives -1, so the whole URL is parsed as the query, and the
-                // Substring below with -1 throws.
+                // Only reached with a '?' in the URL; what follows it is parsed as the query.
                 NameValueCollection target = HttpUtility.ParseQueryString(url.Substring(url.IndexOf('?') + 1));
                 target.Set(paramname, paramval);
                 // Anything after the query, such as a fragment, ends up inside the parsed values
@@ -314,7 +312,7 @@ namespace Functions
 
         public static string RemoveParameterFromURL(this string url, string paramname)
         {
-            if (!url.Contains(paramname + "="))
+            if (!url.Contains("?") || !url.Contains(paramname + "="))
             {
                 return url;
             }
@@ -369,11 +367,11 @@ namespace Functions
         public static DateTime ParseToDate(this string dt,string format)
         {
             DateTime dtime;
-            System.Globalization.CultureInfo provider = System.Globalization.CultureInfo.InvariantCulture;
+            System.Globalization.CultureInfo provider = System.Globalization.CultureInfo.CurrentCulture;
             
             // The TryParseExact call only decides which branch runs; its result is overwritten. A
-            // successful match is parsed again with the invariant culture, otherwise a free-form
-            // Parse runs, which throws on bad input.
+            // successful match is parsed again with the same culture, otherwise a free-form Parse
+            // runs, which throws on bad input.
             if (DateTime.TryParseExact(dt, format, System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat,System.Globalization.DateTimeStyles.AdjustToUniversal, out dtime))
             {
                 dtime = DateTime.ParseExact(dt, format, provider);
@@ -400,13 +398,15 @@ namespace Functions
 
         public static string Unescape(this string esc)
         {
-            // Order matters: "\\r\\n" is handled before "\\n" so a CR LF pair becomes one newline
-            // instead of leaving a stray "\r", and escaped backslashes come last.
-            esc=esc.Replace("\\\'", "\'")
+            // Order matters: escaped backslashes are set aside first, so the letter after one is
+            // not read as an escape, and put back last; "\\r\\n" is handled before "\\n" so a CR LF
+            // pair becomes one newline instead of leaving a stray "\r".
+            esc=esc.Replace(@"\\", "\0")
+                  .Replace("\\\'", "\'")
                   .Replace("\\r\\n", Environment.NewLine)
                   .Replace("\\n", Environment.NewLine)
                   .Replace("\\\"", "\"")
-                  .Replace(@"\\", @"\");
+                  .Replace("\0", @"\");
             return esc;
         }
 
@@ -417,7 +417,9 @@ namespace Functions
             foreach (string key in coll.AllKeys)
             {
                 // Add throws on a duplicate key; NameValueCollection joins repeated values with
-                // commas, so each key arrives once.
+                // commas, so each key arrives once. An item without an equals sign has a null key,
+                // which a dictionary can't hold, so it is left out.
+                if (key == null) continue;
                 jsonData.Add(key, coll[key]);
             }
             return jsonData;

@@ -25,7 +25,7 @@ namespace Functions
         {
             { "FIREFOX16", USER_AGENT_MOZ}, 
             { "FIREFOX14.0.1", "Mozilla/5.0 (X11; Ubuntu; Linux x86_64; rv:14.0) Gecko/20100101 Firefox/14.0.1" },
-            { "IE10", "Mo zilla/5.0 (compatible; MSIE 10.0; Windows NT 6.1; WOW64; Trident/6.0)" },
+            { "IE10", "Mozilla/5.0 (compatible; MSIE 10.0; Windows NT 6.1; WOW64; Trident/6.0)" },
             { "IE9", "Mozilla/5.0 (compatible; MSIE 9.0; Windows NT 6.1; WOW64; Trident/5.0; SLCC2; Media Center PC 6.0; InfoPath.3; MS-RTC LM 8; Zune 4.7" },
             { "IE8", "Mozilla/5.0 (compatible; MSIE 8.0; Windows NT 5.1; Trident/4.0; SLCC1; .NET CLR 3.0.4506.2152; .NET CLR 3.5.30729; .NET CLR 1.1.4322)" },
             { "CHROME20.0.1090.0", "Mozilla/5.0 (Windows NT 6.2) AppleWebKit/536.6 (KHTML, like Gecko) Chrome/20.0.1090.0 Safari/536.6" },
@@ -85,10 +85,10 @@ namespace Functions
 
         public static string HttpWebResponseToString(HttpWebResponse response)
         {
-            StreamReader rdr = new StreamReader(response.GetResponseStream());
-            string str = rdr.ReadToEnd().Trim();
-            rdr.Close();
-            return str;
+            using (StreamReader rdr = new StreamReader(response.GetResponseStream()))
+            {
+                return rdr.ReadToEnd().Trim();
+            }
         }
         /// <summary>
         /// Gets the source of the web page using the GET Method.
@@ -102,10 +102,10 @@ namespace Functions
             HttpWebRequest httpWReq = (HttpWebRequest)WebRequest.Create(strURL);
             httpWReq.Method = "GET";
             httpWReq.UserAgent = USER_AGENT_MOZ;
-            StreamReader rdr = new StreamReader(((HttpWebResponse)httpWReq.GetResponse()).GetResponseStream());
-            string str = rdr.ReadToEnd().Trim();
-            rdr.Close();
-            return str;
+            using (StreamReader rdr = new StreamReader(((HttpWebResponse)httpWReq.GetResponse()).GetResponseStream()))
+            {
+                return rdr.ReadToEnd().Trim();
+            }
         }
         /// <summary>
         /// Execute HTTP request via Proxy and using the GET Method.
@@ -118,10 +118,10 @@ namespace Functions
             HttpWebRequest httpWReq = (HttpWebRequest)WebRequest.Create(strURL);
             httpWReq.Method = "GET";
             httpWReq.Proxy = new WebProxy(proxy);
-            StreamReader rdr = new StreamReader(((HttpWebResponse)httpWReq.GetResponse()).GetResponseStream());
-            string str = rdr.ReadToEnd().Trim();
-            rdr.Close();
-            return str;
+            using (StreamReader rdr = new StreamReader(((HttpWebResponse)httpWReq.GetResponse()).GetResponseStream()))
+            {
+                return rdr.ReadToEnd().Trim();
+            }
         }
         /// <summary>
         /// Execute HTTP request via authenticated Proxy server and using the GET Method.
@@ -135,13 +135,12 @@ namespace Functions
             HttpWebRequest httpWReq = (HttpWebRequest)WebRequest.Create(strURL);
             httpWReq.Method = "GET";
             httpWReq.Proxy = new WebProxy(proxy);
-            // An empty user name is sent with the password, and the credentials go on the request,
-            // not the proxy.
-            httpWReq.Credentials = new NetworkCredential("", proxypass);
-            StreamReader rdr = new StreamReader(((HttpWebResponse)httpWReq.GetResponse()).GetResponseStream());
-            string str = rdr.ReadToEnd().Trim();
-            rdr.Close();
-            return str;
+            // An empty user name is sent with the password to the proxy.
+            httpWReq.Proxy.Credentials = new NetworkCredential("", proxypass);
+            using (StreamReader rdr = new StreamReader(((HttpWebResponse)httpWReq.GetResponse()).GetResponseStream()))
+            {
+                return rdr.ReadToEnd().Trim();
+            }
         }
         /// <summary>
         /// Execute HTTP request via authenticated Proxy server and using the GET Method.
@@ -156,11 +155,11 @@ namespace Functions
             HttpWebRequest httpWReq = (HttpWebRequest)WebRequest.Create(strURL);
             httpWReq.Method = "GET";
             httpWReq.Proxy = new WebProxy(proxy);
-            httpWReq.Credentials = new NetworkCredential(username, proxypass);
-            StreamReader rdr = new StreamReader(((HttpWebResponse)httpWReq.GetResponse()).GetResponseStream());
-            string str = rdr.ReadToEnd().Trim();
-            rdr.Close();
-            return str;
+            httpWReq.Proxy.Credentials = new NetworkCredential(username, proxypass);
+            using (StreamReader rdr = new StreamReader(((HttpWebResponse)httpWReq.GetResponse()).GetResponseStream()))
+            {
+                return rdr.ReadToEnd().Trim();
+            }
         }
 
         public static string FormatNum(int number)

@@ -130,6 +130,8 @@ namespace NicheXploit {
 
         private bool _reRun;
 
+        private bool _exitConfirmed;
+
         private IContainer components;
         
         /// <summary>
@@ -142,6 +144,8 @@ namespace NicheXploit {
         private void btnClose_Click(object sender, EventArgs e) {
             // The user has to confirm before the window closes and the application exits.
             if ((MessageBox.Show("Do you really want to exit NicheXploit?", "Exit NicheXploit?", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)) {
+                // Confirmed once here, so the closing handler does not ask again.
+                this._exitConfirmed = true;
                 this.Close();
                 Application.Exit();
             }
@@ -255,6 +259,13 @@ namespace NicheXploit {
         /// error and returns. Values parsed before a failure stay written to Globals.Information.
         /// </summary>
         public void Step3() {
+            // The busy check runs again here, before any value is written, because a running
+            // report still reads Globals.Information and might have started since Step2.
+            if (((Globals.CheckerBackgroundWorker != null) && Globals.CheckerBackgroundWorker.IsBusy)) {
+                this.SetError("NicheXploit is current generating a report.\r\n Please try later");
+                return;
+            }
+
             if (this.chkAdvertisment.Checked) {
                 Globals.Information.Advertisment = true;
                 // TryParse writes straight into the Information field. A zero value is rejected
@@ -287,7 +298,7 @@ namespace NicheXploit {
 
                 // A conversion percentage is accepted only in the range above 0 and up to 100.
                 // Both the combo list and free typing are held to this rule.
-                if ((!Decimal.TryParse(this.comboExpectedConversion.Text, out Globals.Information.LeadGrabExpectedConversion) || (Globals.Information.LeadGrabExpectedConversion == decimal.Zero)) || (Globals.Information.LeadGrabExpectedConversion > 100)) {
+                if ((!Decimal.TryParse(this.comboExpectedConversion.Text, out Globals.Information.LeadGrabExpectedConversion) || (Globals.Information.LeadGrabExpectedConversion <= decimal.Zero)) || (Globals.Information.LeadGrabExpectedConversion > 100)) {
                     this.SetError("Please enter estimated lead conversions percentage.");
                     return;
                 }
@@ -325,7 +336,7 @@ namespace NicheXploit {
                     return;
                 }
 
-                if ((!Decimal.TryParse(this.comboSaleExpectedConversion.Text, out Globals.Information.LeadSaleExpectedConversion) || (Globals.Information.LeadSaleExpectedConversion == decimal.Zero)) || (Globals.Information.LeadSaleExpectedConversion > 100)) {
+                if ((!Decimal.TryParse(this.comboSaleExpectedConversion.Text, out Globals.Information.LeadSaleExpectedConversion) || (Globals.Information.LeadSaleExpectedConversion <= decimal.Zero)) || (Globals.Information.LeadSaleExpectedConversion > 100)) {
                     this.SetError("Please enter estimated sale conversions");
                     return;
                 }
@@ -369,13 +380,6 @@ namespace NicheXploit {
                         && (!this.chkPromVideos.Checked && !this.chkSales.Checked))) {
                 this.SetError("You must select at least one monetization method. " +
                               "Please select between advertisement, lead grabbing, promotional view or sales");
-                return;
-            }
-
-            // The busy check runs again here, because the save dialog comes after it and a report
-            // might have started since Step2.
-            if (((Globals.CheckerBackgroundWorker != null) && Globals.CheckerBackgroundWorker.IsBusy)) {
-                this.SetError("NicheXploit is current generating a report.\r\n Please try later");
                 return;
             }
 
@@ -425,6 +429,11 @@ namespace NicheXploit {
         }
         
         private void CheckerBackgroundWorkerRunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
+            // A report that failed in the worker closes the Status window and tells the user why.
+            if (e.Error != null) {
+                Globals.Status.CloseThreadSafe();
+                this.SetError("The report could not be made: " + e.Error.Message);
+            }
         }
 
         private void CheckerBackgroundWorkerDoWork(object sender, DoWorkEventArgs e) {
@@ -533,7 +542,8 @@ namespace NicheXploit {
             if ((!string.IsNullOrEmpty(this.reportFileName)))
                 try {
                     System.Diagnostics.Process.Start(this.reportFileName);
-                } catch {
+                } catch (Exception ex) {
+                    MessageBox.Show("The report could not be opened: " + ex.Message);
                 }
         }
 
@@ -601,7 +611,7 @@ namespace NicheXploit {
         }
         
         private void Main_FormClosing(object sender, FormClosingEventArgs e) {
-            if ((MessageBox.Show("Do you really want to exit?", "Exit Program?", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)) {
+            if (!this._exitConfirmed && (MessageBox.Show("Do you really want to exit?", "Exit Program?", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)) {
                 e.Cancel = true;
             }
         }
@@ -611,8 +621,9 @@ namespace NicheXploit {
             // including that separator. For example, "C:\apps\NX.exe" gives "\NX.exe".
             string updaterFileName = Application.ExecutablePath.Substring(Application.ExecutablePath.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
             // The update check runs on its own thread so that showing the window does not wait on
-            // it.
+            // it, in the background so that a stalled check does not keep the program running.
             Thread updateCheckerThread = new Thread(new Updater(updaterFileName).CheckUpdate);
+            updateCheckerThread.IsBackground = true;
             updateCheckerThread.Start();
         }
 

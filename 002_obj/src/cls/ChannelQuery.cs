@@ -200,10 +200,13 @@ namespace NicheXploit
         public static List<Channel> GetBlackListedChannels()
         {
             using (SQLiteConnection connection = DBManager.GetConnection())
+            using (SQLiteCommand command = connection.CreateCommand())
             {
-                SQLiteCommand command = connection.CreateCommand();
                 command.CommandText = "SELECT * FROM blacklistChannels";
-                return GetChannels(command.ExecuteReader());
+                using (SQLiteDataReader reader = command.ExecuteReader())
+                {
+                    return GetChannels(reader);
+                }
             }
         }
 
