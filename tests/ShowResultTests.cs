@@ -71,7 +71,7 @@ namespace NicheXploit.Tests
             });
             Assert.Equal(new[] { "1 Daily Bread Kitchen", "2 Sourdough Sam", "3 Weekend Baker", "4 Pastry Lab" }, Rows());
 
-            AddaBlackListChannel dialog = Open<AddaBlackListChannel>("btnAddblacList");
+            AddaBlackListChannel dialog = Open<AddaBlackListChannel>("btnAddBlacklist");
             ListView blacklist = Ui.Get<ListView>(dialog, "lvBlackList");
             Assert.Equal("", Enter(dialog, "UCgard0002"));
             Assert.Equal("Channel Required: Please enter a channel ID or channel URL.", Enter(dialog, ""));
